@@ -1,0 +1,23 @@
+namespace DataAccessLayer.Migrations {
+    using System.CodeDom.Compiler;
+    using System.Data.Entity.Migrations;
+    using System.Data.Entity.Migrations.Infrastructure;
+    using System.Resources;
+    
+    [GeneratedCode("EntityFramework.Migrations", "6.2.0-61023")]
+    public sealed partial class UpdateRoles : IMigrationMetadata {
+        private readonly ResourceManager Resources = new ResourceManager(typeof(UpdateRoles));
+        
+        string IMigrationMetadata.Id {
+            get { return "201904121435402_UpdateRoles"; }
+        }
+        
+        string IMigrationMetadata.Source {
+            get { return null; }
+        }
+        
+        string IMigrationMetadata.Target {
+            get { return Resources.GetString("Target"); }
+        }
+    }
+}

@@ -1,0 +1,20 @@
+namespace Client.View
+{
+  using Client.ViewModel;
+  using System.Windows.Controls;
+
+  /// <summary>
+  /// Logika interakcji dla klasy ProjectsView.xaml
+  /// </summary>
+  public partial class ProjectsView : UserControl
+  {
+    public ProjectsView( bool isReadOnly = false )
+    {
+      // Read-only mode is fixed at construction; changing it needs a new control.
+      this.DataContext = new ProjectsViewModel(isReadOnly);
+
+      InitializeComponent();
+    }
+
+  }
+}
