@@ -144,7 +144,7 @@ namespace WcfServices.Services
                         new ConditionItemDto()
                         {
                             Column = nameof(EmployeeDto.EmployeePositionId),
-                            Type = ConditionTypeEnum.Equals,
+                            Type = ConditionTypeEnum.Equal,
                             Value = id.ToString()
                         }
                     }
@@ -217,7 +217,7 @@ namespace WcfServices.Services
                         new ConditionItemDto()
                         {
                             Column = nameof(EmployeeDto.DepartmentId),
-                            Type = ConditionTypeEnum.Equals,
+                            Type = ConditionTypeEnum.Equal,
                             Value = id.ToString()
                         }
                     }
@@ -496,7 +496,7 @@ namespace WcfServices.Services
                         new ConditionItemDto()
                         {
                             Column = nameof(TimeSheetRecordDto.From),
-                            Type = ConditionTypeEnum.Equals,
+                            Type = ConditionTypeEnum.Equal,
                             Value = arrival.TimeStamp.ToString("yyyy-MM-dd HH:mm:ss.fff")
                         }
                     }
@@ -574,19 +574,19 @@ namespace WcfServices.Services
                             new ConditionItemDto()
                             {
                                 Column = nameof(AttendanceRecordDto.EmployeeId),
-                                Type = ConditionTypeEnum.Equals,
+                                Type = ConditionTypeEnum.Equal,
                                 Value = employeeId.ToString()
                             },
                             new ConditionItemDto()
                             {
                                 Column = nameof(AttendanceRecordDto.TimeStamp),
-                                Type = ConditionTypeEnum.GreaterOrEqualsThan,
+                                Type = ConditionTypeEnum.GreaterOrEqual,
                                 Value = from.ToString("yyyy-MM-dd HH:mm:ss.fff")
                             },
                             new ConditionItemDto()
                             {
                                 Column = nameof(AttendanceRecordDto.TimeStamp),
-                                Type = ConditionTypeEnum.LessOrEqualsThan,
+                                Type = ConditionTypeEnum.LessOrEqual,
                                 Value = to.ToString("yyyy-MM-dd HH:mm:ss.fff")
                             }
                         },
@@ -614,19 +614,19 @@ namespace WcfServices.Services
                     new ConditionItemDto()
                     {
                         Column = nameof(AttendanceRecordDto.EmployeeId),
-                        Type = ConditionTypeEnum.Equals,
+                        Type = ConditionTypeEnum.Equal,
                         Value = employeeId.ToString()
                     },
                     new ConditionItemDto()
                     {
                         Column = nameof(TimeSheetRecordDto.From),
-                        Type = ConditionTypeEnum.GreaterOrEqualsThan,
+                        Type = ConditionTypeEnum.GreaterOrEqual,
                         Value = from.ToString("yyyy-MM-dd HH:mm:ss.fff")
                     },
                     new ConditionItemDto()
                     {
                         Column = nameof(TimeSheetRecordDto.To),
-                        Type = ConditionTypeEnum.LessOrEqualsThan,
+                        Type = ConditionTypeEnum.LessOrEqual,
                         Value = to.ToString("yyyy-MM-dd HH:mm:ss.fff")
                     }
                 },
@@ -797,7 +797,7 @@ namespace WcfServices.Services
                         new ConditionItem()
                         {
                             Column = nameof(UserDto.Login),
-                            Type = ConditionTypeEnum.Equals,
+                            Type = ConditionTypeEnum.Equal,
                             Value = userName
                         }
                     }

@@ -1,0 +1,17 @@
+using System.ServiceModel;
+using WcfServices.Authorization;
+using Xunit;
+
+namespace Tests
+{
+    public class AuthorizationTests : DatabaseTest
+    {
+        [Fact]
+        public void The_validator_takes_the_right_password_only_of_a_known_user()
+        {
+            new IdentityValidator().Validate(AdminLogin, AdminPassword);
+            Assert.Equal("Wrong password", Assert.Throws<FaultException>(() => new IdentityValidator().Validate(AdminLogin, "wrong")).Message);
+            Assert.Contains("not found", Assert.Throws<FaultException>(() => new IdentityValidator().Validate("nobody", AdminPassword)).Message);
+        }
+    }
+}
