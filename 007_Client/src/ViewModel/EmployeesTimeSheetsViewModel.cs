@@ -192,7 +192,7 @@ namespace Client.ViewModel
 
         private void ShowEmployeeSelectWindow()
         {
-            var window = new HostWindow(new EmployeesView(isSelectEmployee: true));
+            var window = new HostWindow(new EmployeesView(selectOnly: true));
             window.ShowDialog();
         }
 

@@ -366,7 +366,7 @@ namespace Client.ViewModel
                 {
                     _connectionServiceClient.CheckConnection();
                     ServerConnectionStatusColor = @"#00FF00";
-                    ServerConnectionStatus = Resources.ServerConnectionStatusOk;
+                    ServerConnectionStatus = string.Format(Resources.ServerConnectionStatusOk, LoggedUser);
                 }
                 catch (Exception)
                 {

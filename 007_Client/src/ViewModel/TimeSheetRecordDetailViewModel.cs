@@ -122,7 +122,7 @@ namespace Client.ViewModel
 
         private void ShowProjectSelectWindow()
         {
-            var window = new HostWindow(new ProjectsView(isSelectProject: true));
+            var window = new HostWindow(new ProjectsView(isReadOnly: true));
             window.ShowDialog();
         }
 
