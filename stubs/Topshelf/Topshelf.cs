@@ -1,7 +1,7 @@
 // Stand-in for the Topshelf, Topshelf.Ninject and Topshelf.Common.Logging packages, which are not
 // served here. It holds only the members that Server/Program.cs calls and hosts the service as a
 // console program: the service is made by Ninject, started, kept running until Ctrl+C, then
-// stopped. The Windows service settings are recorded and not acted upon.
+// stopped.
 using System;
 using System.Threading;
 using global::Ninject;
@@ -32,12 +32,6 @@ namespace Topshelf
 
         internal INinjectModule[] Modules { get; set; } = new INinjectModule[0];
 
-        public string ServiceName { get; private set; }
-
-        public string DisplayName { get; private set; }
-
-        public string Description { get; private set; }
-
         public void Service<T>(Action<ServiceConfigurator<T>> configure) where T : class
         {
             var serviceConfigurator = new ServiceConfigurator<T>(this);
@@ -45,6 +39,8 @@ namespace Topshelf
             _runService = serviceConfigurator.Run;
         }
 
+        // The Windows service settings below matter only to a service installation, which a
+        // console host does not make.
         public void RunAsLocalService()
         {
         }
@@ -55,17 +51,14 @@ namespace Topshelf
 
         public void SetDescription(string description)
         {
-            Description = description;
         }
 
         public void SetDisplayName(string displayName)
         {
-            DisplayName = displayName;
         }
 
         public void SetServiceName(string serviceName)
         {
-            ServiceName = serviceName;
         }
 
         internal void RunService()
