@@ -1,6 +1,10 @@
 using System;
+using System.Collections;
 using System.Globalization;
+using System.IO;
 using System.Linq;
+using System.Resources;
+using System.Xml.Linq;
 using Client.DataStructures;
 using Client.Helpers;
 using Client.ISServiceRef;
@@ -63,6 +67,20 @@ namespace Tests
             Assert.Equal(16.5 + 28.5, statistics.TotalHours);
             Assert.Equal(14.5, statistics.WorkHours);
             Assert.Null(statistics.HourDistributionSeries);
+        }
+
+        /// <summary>
+        /// WPF looks the page that App.xaml starts at up among the pages compiled into Client.exe,
+        /// by its path in lower case.
+        /// </summary>
+        [Fact]
+        public void The_start_page_is_among_the_clients_compiled_pages()
+        {
+            var app = XDocument.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../007_Client/src/App.xaml"));
+            var startPage = Path.ChangeExtension((string)app.Root.Attribute("StartupUri"), ".baml").ToLowerInvariant();
+
+            using (var reader = new ResourceReader(typeof(LoginViewModel).Assembly.GetManifestResourceStream("Client.g.resources")))
+                Assert.Contains(startPage, reader.Cast<DictionaryEntry>().Select(x => (string)x.Key));
         }
     }
 }

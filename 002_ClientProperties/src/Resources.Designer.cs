@@ -516,7 +516,7 @@ namespace Client.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to User created.
+        ///   Looks up a localized string similar to User created. Login: {0}, password: {1}.
         /// </summary>
         internal static string UserCreated {
             get {

@@ -126,6 +126,7 @@ namespace Client.ViewModel
         user.Password = NewPassword;
 
         await userService.UpdateUserAsync( user );
+        UserManager.Instance.CurrentUser.Password = NewPassword;
 
         MessageBox.Show( Resources.PasswordChanged, string.Empty, MessageBoxButton.OK, MessageBoxImage.Information );
 

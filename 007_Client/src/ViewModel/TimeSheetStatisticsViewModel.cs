@@ -118,9 +118,10 @@ namespace Client.ViewModel
         private void InitStatisticsChart()
         {
             Series = new SeriesCollection();
+            TotalHours = TimeSheetMonthlyData.TimeSheetRecords.Sum(x => (x.To - x.From).TotalHours);
             // DistinctBy keeps the first record of each ProjectId and takes its Project, so each
-            // project yields one slice; that record's Project must be set.
-            var projects = TimeSheetMonthlyData.TimeSheetRecords.DistinctBy(x => x.ProjectId).Select(x => x.Project);
+            // project yields one slice; records with no project get no slice.
+            var projects = TimeSheetMonthlyData.TimeSheetRecords.Where(x => x.Project != null).DistinctBy(x => x.ProjectId).Select(x => x.Project);
 
             foreach (var project in projects)
             {
