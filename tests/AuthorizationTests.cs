@@ -10,8 +10,9 @@ namespace Tests
         public void The_validator_takes_the_right_password_only_of_a_known_user()
         {
             new IdentityValidator().Validate(AdminLogin, AdminPassword);
-            Assert.Equal("Wrong password", Assert.Throws<FaultException>(() => new IdentityValidator().Validate(AdminLogin, "wrong")).Message);
-            Assert.Contains("not found", Assert.Throws<FaultException>(() => new IdentityValidator().Validate("nobody", AdminPassword)).Message);
+            // An unknown login is refused just as a wrong password is.
+            var wrongPassword = Assert.Throws<FaultException>(() => new IdentityValidator().Validate(AdminLogin, "wrong")).Message;
+            Assert.Equal(wrongPassword, Assert.Throws<FaultException>(() => new IdentityValidator().Validate("nobody", AdminPassword)).Message);
         }
     }
 }

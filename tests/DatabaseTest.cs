@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
 using System.IO;
+using System.Security.Principal;
+using System.Threading;
 using WcfServices.Dto;
 using WcfServices.Services;
 using DataAccessLayer.Filtering;
@@ -40,6 +42,15 @@ namespace Tests
         public void Dispose()
         {
             Directory.Delete(_folder, true);
+        }
+
+        /// <summary>
+        /// Makes the given user with the given roles the caller, as the server's authorization
+        /// does for a call.
+        /// </summary>
+        protected static void SignIn(string login, params string[] roles)
+        {
+            Thread.CurrentPrincipal = new GenericPrincipal(new GenericIdentity(login), roles);
         }
 
         protected static FilterDto Where(string column, object value, ConditionTypeEnum type = ConditionTypeEnum.Equal)

@@ -1,9 +1,11 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
+using System.Security;
 using System.Threading.Tasks;
 using DataAccessLayer.Entities;
 using DataAccessLayer.Filtering;
+using WcfServices.Authorization;
 using WcfServices.Dto;
 using Xunit;
 
@@ -42,9 +44,15 @@ namespace Tests
             Assert.Null(user.Password);
             Assert.Null(await Service.LoginAsync("nobody"));
 
+            // Petr, with basic access alone, changes his own password but not another's.
+            SignIn("petr", RoleName.BASIC_ACCESS);
             user.Password = "second";
             await Service.UpdateUserAsync(user);
-            new WcfServices.Authorization.IdentityValidator().Validate("petr", "second");
+            new IdentityValidator().Validate("petr", "second");
+            var admin = await Service.LoginAsync(AdminLogin);
+            admin.Password = "third";
+            await Assert.ThrowsAsync<SecurityException>(() => Service.UpdateUserAsync(admin));
+            new IdentityValidator().Validate(AdminLogin, AdminPassword);
             Assert.Equal("petr", (await Service.GetUserByIdAsync(employee.Id)).Login);
             Assert.Equal(2, (await Service.GetUsersAsync(null)).Count());
 
@@ -229,10 +237,14 @@ namespace Tests
             // The record already made for the 2nd keeps its comment; the stray one in March goes.
             await Service.CreateTimeSheetRecordAsync(new TimeSheetRecordDto { EmployeeId = AdminId, From = new DateTime(2026, 3, 2, 8, 0, 0), To = new DateTime(2026, 3, 2, 12, 0, 0), Comment = "Audit" });
             await Service.CreateTimeSheetRecordAsync(new TimeSheetRecordDto { EmployeeId = AdminId, From = new DateTime(2026, 3, 20, 8, 0, 0), To = new DateTime(2026, 3, 20, 9, 0, 0) });
+            // Another employee's record from the same moment lends the administrator nothing.
+            await Service.CreateEmployeeAsync(NewEmployee("Eva"));
+            var eva = (await Service.GetEmployeesAsync(Where("FirstName", "Eva"))).Single();
+            await Service.CreateTimeSheetRecordAsync(new TimeSheetRecordDto { EmployeeId = eva.Id, From = new DateTime(2026, 3, 3, 9, 0, 0), To = new DateTime(2026, 3, 3, 12, 0, 0), Comment = "Eva's" });
 
             await Service.GenerateTimeSheetRecordsAsync(AdminId, 2026, 3);
 
-            var records = (await Service.GetTimeSheetRecordsAsync(null)).OrderBy(x => x.From).ToList();
+            var records = (await Service.GetTimeSheetRecordsAsync(Where("EmployeeId", AdminId))).OrderBy(x => x.From).ToList();
             Assert.Equal(2, records.Count);
             Assert.Equal((new DateTime(2026, 3, 2, 8, 0, 0), new DateTime(2026, 3, 2, 16, 30, 0), "Audit"), (records[0].From, records[0].To, records[0].Comment));
             Assert.Equal((new DateTime(2026, 3, 3, 9, 0, 0), new DateTime(2026, 3, 3, 17, 0, 0), (string)null), (records[1].From, records[1].To, records[1].Comment));

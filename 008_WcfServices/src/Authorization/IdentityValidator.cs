@@ -35,12 +35,14 @@ namespace WcfServices.Authorization
 
                 // Blocks on the async query with Result, since Validate is synchronous.
                 var user = uow.GetAsync(f, "").Result.FirstOrDefault();
+                // An unknown login and a wrong password get the same fault, so a caller can't tell
+                // which logins exist.
                 if (user == null)
-                    throw new FaultException("User " + userName + " not found.");
+                    throw new FaultException("Wrong user name or password");
 
                 // Compares against the stored salted hash; the clear password is never stored.
                 if (!PasswordHelper.ValidatePassword(user.PasswordHash, password))
-                    throw new FaultException("Wrong password");
+                    throw new FaultException("Wrong user name or password");
             }
         }
     }

@@ -495,6 +495,12 @@ namespace WcfServices.Services
                     {
                         new ConditionItemDto()
                         {
+                            Column = nameof(TimeSheetRecordDto.EmployeeId),
+                            Type = ConditionTypeEnum.Equal,
+                            Value = employeeId.ToString()
+                        },
+                        new ConditionItemDto()
+                        {
                             Column = nameof(TimeSheetRecordDto.From),
                             Type = ConditionTypeEnum.Equal,
                             Value = arrival.TimeStamp.ToString("yyyy-MM-dd HH:mm:ss.fff")
@@ -670,7 +676,7 @@ namespace WcfServices.Services
             return retval;
         }
 
-        [PrincipalPermission(SecurityAction.Demand, Role = RoleName.BASIC_ACCESS)]
+        [PrincipalPermission(SecurityAction.Demand, Role = RoleName.EDIT_EMPLOYEES)]
         public async Task CreateRoleAsync(RoleDto roleDto)
         {
             using (var roleUnit = new UnitOfWork<Role>(new ISDbContext()))
@@ -680,7 +686,7 @@ namespace WcfServices.Services
             }
         }
 
-        [PrincipalPermission(SecurityAction.Demand, Role = RoleName.BASIC_ACCESS)]
+        [PrincipalPermission(SecurityAction.Demand, Role = RoleName.EDIT_EMPLOYEES)]
         public async Task UpdateRoleAsync(RoleDto roleDto)
         {
             using (var roleUnit = new UnitOfWork<Role>(new ISDbContext()))
@@ -690,7 +696,7 @@ namespace WcfServices.Services
             }
         }
 
-        [PrincipalPermission(SecurityAction.Demand, Role = RoleName.BASIC_ACCESS)]
+        [PrincipalPermission(SecurityAction.Demand, Role = RoleName.EDIT_EMPLOYEES)]
         public async Task DeleteRoleAsync(int id)
         {
             using (var roleUnit = new UnitOfWork<Role>(new ISDbContext()))
@@ -827,6 +833,10 @@ namespace WcfServices.Services
         [PrincipalPermission(SecurityAction.Demand, Role = RoleName.BASIC_ACCESS)]
         public async Task UpdateUserAsync(UserDto userDto)
         {
+            // Without the right to edit employees, a user may update only their own account.
+            var caller = System.Threading.Thread.CurrentPrincipal;
+            if (!caller.IsInRole(RoleName.EDIT_EMPLOYEES) && (await LoginAsync(caller.Identity.Name))?.Id != userDto.Id)
+                new PrincipalPermission(null, RoleName.EDIT_EMPLOYEES).Demand();
             using (var userUnit = new UnitOfWork<User>(new ISDbContext()))
             {
                 var user = _mapper.Map<User>(userDto);
