@@ -232,6 +232,8 @@ namespace Tests
             await Attend(1, new DateTime(2026, 3, 3, 9, 0, 0));
             await Attend(2, new DateTime(2026, 3, 3, 17, 0, 0));
             await Attend(1, new DateTime(2026, 3, 4, 9, 0, 0));   // no departure: no record
+            await Attend(1, new DateTime(2026, 3, 31, 16, 0, 0));
+            await Attend(2, new DateTime(2026, 3, 31, 23, 59, 59, 500));   // in the month's last second
             await Attend(1, new DateTime(2026, 4, 1, 8, 0, 0));   // another month
             await Attend(2, new DateTime(2026, 4, 1, 16, 0, 0));
             // The record already made for the 2nd keeps its comment; the stray one in March goes.
@@ -242,12 +244,15 @@ namespace Tests
             var eva = (await Service.GetEmployeesAsync(Where("FirstName", "Eva"))).Single();
             await Service.CreateTimeSheetRecordAsync(new TimeSheetRecordDto { EmployeeId = eva.Id, From = new DateTime(2026, 3, 3, 9, 0, 0), To = new DateTime(2026, 3, 3, 12, 0, 0), Comment = "Eva's" });
 
+            // Made twice: the second time replaces what the first made.
+            await Service.GenerateTimeSheetRecordsAsync(AdminId, 2026, 3);
             await Service.GenerateTimeSheetRecordsAsync(AdminId, 2026, 3);
 
             var records = (await Service.GetTimeSheetRecordsAsync(Where("EmployeeId", AdminId))).OrderBy(x => x.From).ToList();
-            Assert.Equal(2, records.Count);
+            Assert.Equal(3, records.Count);
             Assert.Equal((new DateTime(2026, 3, 2, 8, 0, 0), new DateTime(2026, 3, 2, 16, 30, 0), "Audit"), (records[0].From, records[0].To, records[0].Comment));
             Assert.Equal((new DateTime(2026, 3, 3, 9, 0, 0), new DateTime(2026, 3, 3, 17, 0, 0), (string)null), (records[1].From, records[1].To, records[1].Comment));
+            Assert.Equal(new DateTime(2026, 3, 31, 23, 59, 59, 500), records[2].To);
         }
 
         [Fact]

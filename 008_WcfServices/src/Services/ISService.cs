@@ -572,7 +572,8 @@ namespace WcfServices.Services
         {
             var lastDay = new DateTime(year, month, 1).AddMonths(1).AddDays(-1);
             var from = new DateTime(year, month, 1);
-            var to = new DateTime(year, month, lastDay.Day, 23, 59, 59);
+            // The day after the month's last day, so the whole last second is inside the month.
+            var to = new DateTime(year, month, lastDay.Day).AddDays(1);
             FilterDto filter = new FilterDto()
             {
                 Conditions = new List<ConditionItemDto>()
@@ -592,7 +593,7 @@ namespace WcfServices.Services
                             new ConditionItemDto()
                             {
                                 Column = nameof(AttendanceRecordDto.TimeStamp),
-                                Type = ConditionTypeEnum.LessOrEqual,
+                                Type = ConditionTypeEnum.Less,
                                 Value = to.ToString("yyyy-MM-dd HH:mm:ss.fff")
                             }
                         },
@@ -612,7 +613,8 @@ namespace WcfServices.Services
         {
             var lastDay = new DateTime(year, month, 1).AddMonths(1).AddDays(-1);
             var from = new DateTime(year, month, 1);
-            var to = new DateTime(year, month, lastDay.Day, 23, 59, 59);
+            // The day after the month's last day, so the whole last second is inside the month.
+            var to = new DateTime(year, month, lastDay.Day).AddDays(1);
             FilterDto filter = new FilterDto()
             {
                 Conditions = new List<ConditionItemDto>()
@@ -632,7 +634,7 @@ namespace WcfServices.Services
                     new ConditionItemDto()
                     {
                         Column = nameof(TimeSheetRecordDto.To),
-                        Type = ConditionTypeEnum.LessOrEqual,
+                        Type = ConditionTypeEnum.Less,
                         Value = to.ToString("yyyy-MM-dd HH:mm:ss.fff")
                     }
                 },
