@@ -219,6 +219,15 @@ namespace Client.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Failed to load data.
+        /// </summary>
+        internal static string LoadFailed {
+            get {
+                return ResourceManager.GetString("LoadFailed", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Authentication failed. Invalid login or password..
         /// </summary>
         internal static string LoginFailed {

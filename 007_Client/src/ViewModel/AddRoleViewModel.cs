@@ -118,11 +118,18 @@ namespace Client.ViewModel
             // finishes RolesComboDataSet and SelectedRole are null.
             System.Threading.Tasks.Task.Run(async () =>
             {
-                RolesComboDataSet = await _roleServiceClient.GetRolesAsync(null);
-                // FirstOrDefault preselects the first role; with an empty role list SelectedRole
-                // stays null and reading its Id throws inside the task.
-                SelectedRole = RolesComboDataSet.FirstOrDefault();
-                SelectedRoleId = SelectedRole.Id;
+                try
+                {
+                    RolesComboDataSet = await _roleServiceClient.GetRolesAsync(null);
+                    // FirstOrDefault preselects the first role; with an empty role list SelectedRole
+                    // stays null and nothing is chosen.
+                    SelectedRole = RolesComboDataSet.FirstOrDefault();
+                    SelectedRoleId = SelectedRole?.Id ?? 0;
+                }
+                catch (System.Exception)
+                {
+                    System.Windows.MessageBox.Show(Properties.Resources.LoadFailed, string.Empty, System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Error);
+                }
             });
         }
 
@@ -135,6 +142,8 @@ namespace Client.ViewModel
         {
             // The user is fetched again so the update sends the server's current role list, not a
             // copy held by the dialog.
+            // Nothing to add before the roles have loaded, or when there are none.
+            if (SelectedRole == null) return;
             var user = await _userServiceClient.GetUserByIdAsync(SelectedEmployee.Id);
             var roles = user.UserRoles;
             // Roles are matched by Identificator, so adding a role the user already has does

@@ -118,6 +118,9 @@ namespace Client.ViewModel
         /// </summary>
         private async Task SaveAttendanceRecordAsync(IClosable window)
         {
+            // Until the event types have loaded, a new record has no event type; the background
+            // load sets its id last, so the record is saved only once that is done.
+            if (AttendanceRecord.AttendanceEventTypeId == 0) return;
             var attendanceRecord = await _attendanceRecordServiceClient.GetAttendanceRecordByIdAsync(AttendanceRecord.Id);
 
             if (attendanceRecord != null)

@@ -83,11 +83,11 @@ namespace Client.ViewModel
 
         private async Task SaveDepartmentAsync(IClosable window)
         {
-            // The lookup sits outside the try, so a failure here is not shown to the user and the
-            // window stays open.
-            var departmentFromDb = await _client.GetDepartmentByIdAsync(Department.Id);
+            // A failure of the lookup or the save is shown to the user and the window stays open
+            // with the edits.
             try
             {
+                var departmentFromDb = await _client.GetDepartmentByIdAsync(Department.Id);
                 if (departmentFromDb != null)
                 {
                     await _client.UpdateDepartmentAsync(Department);
@@ -101,6 +101,7 @@ namespace Client.ViewModel
             {
                 Xceed.Wpf.Toolkit.MessageBox.Show(Resources.DepartmentSaveFailed,
                        string.Empty, MessageBoxButton.OK, MessageBoxImage.Error);
+                return;
             }
 
             window.Close();

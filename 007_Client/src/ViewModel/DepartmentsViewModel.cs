@@ -82,7 +82,7 @@ namespace Client.ViewModel
             _client.ClientCredentials.ServiceCertificate.Authentication.CertificateValidationMode =
                 X509CertificateValidationMode.ChainTrust;
             // The first load runs without being awaited, so the constructor returns with
-            // Departments still null and any exception from the load goes unobserved.
+            // Departments still null; a failed load shows a message.
             Task.Run(async () => { await LoadDepartmentsAsync(); });
             DeleteDepartmentCommand = new AsyncCommand<DepartmentDto>(DeleteDepartmentAsync);
             ShowDepartmentDetailCommand = new AsyncCommand<DepartmentDto>(ShowDepartmentDetailView);
@@ -92,10 +92,17 @@ namespace Client.ViewModel
         private async Task LoadDepartmentsAsync(FilterDto filterDto = null)
         {
             // A null filter asks the service for the unfiltered list.
-            var departments = await _client.GetDepartmentsAsync(filterDto);
-            // Replacing the collection, rather than changing it in place, is what raises the
-            // change notification the grid binds to.
-            Departments = new ObservableCollection<DepartmentDto>(departments);
+            try
+            {
+                var departments = await _client.GetDepartmentsAsync(filterDto);
+                // Replacing the collection, rather than changing it in place, is what raises the
+                // change notification the grid binds to.
+                Departments = new ObservableCollection<DepartmentDto>(departments);
+            }
+            catch (Exception)
+            {
+                MessageBox.Show(Resources.LoadFailed, string.Empty, MessageBoxButton.OK, MessageBoxImage.Error);
+            }
         }
 
         private async Task ShowDepartmentDetailView(DepartmentDto department)

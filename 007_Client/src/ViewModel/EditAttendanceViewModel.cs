@@ -147,8 +147,18 @@ namespace Client.ViewModel
         /// </summary>
         private async Task LoadAttendanceRecordsAsync(FilterDto filterDto = null)
         {
-            var attendanceRecords = await _client.GetAttendanceRecordsAsync(filterDto);
-            AttendanceRecords = new ObservableCollection<AttendanceRecordDto>(attendanceRecords);
+            var month = SelectedMonthComboBoxItem;
+            try
+            {
+                var attendanceRecords = await _client.GetAttendanceRecordsAsync(filterDto);
+                // A load for an earlier month that ends late is dropped.
+                if (month != SelectedMonthComboBoxItem) return;
+                AttendanceRecords = new ObservableCollection<AttendanceRecordDto>(attendanceRecords);
+            }
+            catch (Exception)
+            {
+                MessageBox.Show(Resources.LoadFailed, string.Empty, MessageBoxButton.OK, MessageBoxImage.Error);
+            }
         }
         private async Task ShowAttendanceRecordDetailAsync(AttendanceRecordDto selectedAttendanceRecord)
         {
@@ -213,10 +223,10 @@ namespace Client.ViewModel
             // The last day of the month is found by going to the first of the next month and
             // stepping back one day; for February 2024 that gives 29, for April 30.
             DateTime date = dateFrom.AddMonths(1).AddDays(-1);
-            // The upper bound is 23:59:59 on the last day, so records in the final second's
-            // fractions after .000 are outside the range. Example for April 2024: 2024-04-01
-            // 00:00:00.000 to 2024-04-30 23:59:59.000.
-            DateTime dateTo = new DateTime(SelectedMonthComboBoxItem.Year, SelectedMonthComboBoxItem.Month, date.Day, 23, 59, 59);
+            // The upper bound is the day after the last day, left out, so records in the final
+            // second's fractions after .000 are inside the range. Example for April 2024:
+            // 2024-04-01 00:00:00.000 up to 2024-05-01 00:00:00.000.
+            DateTime dateTo = new DateTime(SelectedMonthComboBoxItem.Year, SelectedMonthComboBoxItem.Month, date.Day).AddDays(1);
 
             FilterDto filter = new FilterDto
             {
@@ -239,7 +249,7 @@ namespace Client.ViewModel
                                 new ConditionItemDto
                                 {
                                     Column = "TimeStamp",
-                                    Type = ConditionTypeEnum.LessOrEqual,
+                                    Type = ConditionTypeEnum.Less,
                                     Value = dateTo.ToString("yyyy-MM-dd HH:mm:ss.fff")
                                 }
                             },

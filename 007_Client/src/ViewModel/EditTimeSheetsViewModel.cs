@@ -11,7 +11,9 @@ using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using System.ServiceModel.Security;
 using System.Threading.Tasks;
+using System.Windows;
 using System.Windows.Input;
+using Client.Properties;
 using WpfAsyncPack.Command;
 
 namespace Client.ViewModel
@@ -143,15 +145,25 @@ namespace Client.ViewModel
                 return;
             }
 
-            // This runs off the UI thread. Overlapping loads may finish out of order, and the last
-            // one to finish sets TimeSheets.
+            // This runs off the UI thread. Overlapping loads may finish out of order; only the one
+            // for the selected month sets TimeSheets.
             Task.Run(async () => { await LoadTimeSheetsAsync(BuildFilter()); });
         }
 
         private async Task LoadTimeSheetsAsync(FilterDto filterDto = null)
         {
-            var timesheetRecords = await _client.GetTimeSheetRecordsAsync(filterDto);
-            TimeSheets = new ObservableCollection<TimeSheetRecordDto>(timesheetRecords);
+            var month = SelectedMonthComboBoxItem;
+            try
+            {
+                var timesheetRecords = await _client.GetTimeSheetRecordsAsync(filterDto);
+                // A load for an earlier month that ends late is dropped.
+                if (month != SelectedMonthComboBoxItem) return;
+                TimeSheets = new ObservableCollection<TimeSheetRecordDto>(timesheetRecords);
+            }
+            catch (Exception)
+            {
+                MessageBox.Show(Resources.LoadFailed, string.Empty, MessageBoxButton.OK, MessageBoxImage.Error);
+            }
         }
 
         /// <summary>
@@ -179,10 +191,11 @@ namespace Client.ViewModel
         private FilterDto BuildFilter()
         {
             // Example: for Year 2023 and Month 4, dateFrom is 1 Apr and dateTo is 30 Apr, which
-            // AddMonths(1).AddDays(-1) handles for any month length.
+            // AddMonths(1).AddDays(-1) handles for any month length; records must end before the
+            // day after it, 1 May.
             var dateFrom = new DateTime(SelectedMonthComboBoxItem.Year, SelectedMonthComboBoxItem.Month, 1);
             var dateTo = dateFrom.AddMonths(1).AddDays(-1);
-            var dateToWitchHours = new DateTime(SelectedMonthComboBoxItem.Year, SelectedMonthComboBoxItem.Month, dateTo.Day, 23, 59, 59);
+            var dateToWitchHours = new DateTime(SelectedMonthComboBoxItem.Year, SelectedMonthComboBoxItem.Month, dateTo.Day).AddDays(1);
 
             FilterDto filter = new FilterDto()
             {
@@ -190,7 +203,7 @@ namespace Client.ViewModel
                 {
                     new ConditionItemDto(){ Column="EmployeeId", Type= ConditionTypeEnum.Equal, Value=UserManager.Instance.CurrentUser.Id.ToString()},
                     new ConditionItemDto(){ Column="From", Type= ConditionTypeEnum.GreaterOrEqual, Value=dateFrom.ToString("yyyy-MM-dd HH:mm:ss.fff")},
-                    new ConditionItemDto(){ Column="To", Type= ConditionTypeEnum.LessOrEqual, Value=dateToWitchHours.ToString("yyyy-MM-dd HH:mm:ss.fff")}
+                    new ConditionItemDto(){ Column="To", Type= ConditionTypeEnum.Less, Value=dateToWitchHours.ToString("yyyy-MM-dd HH:mm:ss.fff")}
                 },
                 Sorting = new List<SortingItemDto>()
                 {

@@ -12,7 +12,9 @@ using System.ComponentModel;
 using System.Linq;
 using System.ServiceModel.Security;
 using System.Threading.Tasks;
+using System.Windows;
 using System.Windows.Input;
+using Client.Properties;
 using WpfAsyncPack.Command;
 
 namespace Client.ViewModel
@@ -133,19 +135,17 @@ namespace Client.ViewModel
             // The handler is attached after the initial month is chosen, so that selection does
             // not start a load on its own; loading starts once an employee is picked.
             PropertyChanged += OnSelectedEmployeeMonthChanged;
-            // The employee comes back from the selection window as a messenger notification rather
-            // than as a return value from the dialog.
-            Messenger.Default.Register<NotificationMessage<EmployeeDto>>(this, SelectEmployee);
         }
 
         /// <summary>
-        /// Any change of month or employee reloads the records on a pool thread. Quick successive
-        /// changes start overlapping loads, and the one that finishes last decides what is shown.
+        /// Any change of month or employee, once an employee is chosen, reloads the records on a
+        /// pool thread. Quick successive changes start overlapping loads, and only the one for the
+        /// current selection is shown.
         /// </summary>
         private void OnSelectedEmployeeMonthChanged(object? sender, PropertyChangedEventArgs e)
         {
-            if (e.PropertyName == nameof(SelectedMonthComboBoxItem) || 
-                e.PropertyName == nameof(SelectedEmployee)) Task.Run(async () => 
+            if ((e.PropertyName == nameof(SelectedMonthComboBoxItem) || 
+                e.PropertyName == nameof(SelectedEmployee)) && SelectedEmployee != null) Task.Run(async () => 
             {
                 await LoadAttendanceRecordsAsync(BuildFilter());
             });
@@ -158,18 +158,32 @@ namespace Client.ViewModel
         private async Task LoadAttendanceRecordsAsync(FilterDto? filterDto = null)
         {
             if (SelectedEmployee == null) return;
-            List<AttendanceRecordDto> attendanceRecords = await _attendanceRecordServiceClient.GetAttendanceRecordsAsync(filterDto);
-            AttendanceRecords = new ObservableCollection<AttendanceRecordDto>(attendanceRecords);
+            EmployeeDto employee = SelectedEmployee;
+            MonthComboBoxData? month = SelectedMonthComboBoxItem;
+            try
+            {
+                List<AttendanceRecordDto> attendanceRecords = await _attendanceRecordServiceClient.GetAttendanceRecordsAsync(filterDto);
+                // A load for an earlier selection that ends late is dropped.
+                if (employee != SelectedEmployee || month != SelectedMonthComboBoxItem) return;
+                AttendanceRecords = new ObservableCollection<AttendanceRecordDto>(attendanceRecords);
+            }
+            catch (Exception)
+            {
+                MessageBox.Show(Resources.LoadFailed, string.Empty, MessageBoxButton.OK, MessageBoxImage.Error);
+            }
         }
         #endregion
         #region Rozhrania uživateľa
         private void ShowEmployeeSelectWindow()
         {
             // The EmployeesView is opened in its selection mode; the choice reaches this class
-            // through SelectEmployee.
+            // through SelectEmployee, as a messenger notification rather than as a return value
+            // from the dialog, listened to only while the window is open.
+            Messenger.Default.Register<NotificationMessage<EmployeeDto>>(this, SelectEmployee);
             EmployeesView employeesView = new(true);
             HostWindow window = new(employeesView);
             window.ShowDialog();
+            Messenger.Default.Unregister<NotificationMessage<EmployeeDto>>(this);
         }
         #endregion
         #region Výber zamestnanca
@@ -179,9 +193,9 @@ namespace Client.ViewModel
         }
         private void ShowAttendanceStatistics()
         {
-            // AttendanceRecords is null until the first load finishes, so ToList below throws if
-            // statistics are opened before then.
-            if (SelectedEmployee == null) return;
+            // AttendanceRecords is null until the first load finishes, so nothing is shown before
+            // then.
+            if (SelectedEmployee == null || AttendanceRecords == null) return;
             MonthlyAttendanceData monthlyAttendanceData = new();
             monthlyAttendanceData.AttendanceRecords = AttendanceRecords.ToList();
             monthlyAttendanceData.EmployeeName = SelectedEmployee.FirstName + " " + SelectedEmployee.LastName;
@@ -200,9 +214,9 @@ namespace Client.ViewModel
             // Moving one month ahead and back one day gives the month's last day, e.g. 1 Apr plus
             // a month minus a day is 30 Apr.
             DateTime lastDay = firstDayOfTheMonth.AddMonths(1).AddDays(-1);
-            // As in the info panel, the upper bound is 23:59:59 with no milliseconds, so records
-            // stamped after 23:59:59.000 on the last day fall outside it.
-            DateTime lastDayOfTheMonth = new (SelectedMonthComboBoxItem.Year, SelectedMonthComboBoxItem.Month, lastDay.Day, 23, 59, 59);
+            // As in the info panel, the upper bound is the day after the last day, left out, so
+            // records stamped anywhere in the last day's final second are inside it.
+            DateTime lastDayOfTheMonth = new DateTime(SelectedMonthComboBoxItem.Year, SelectedMonthComboBoxItem.Month, lastDay.Day).AddDays(1);
             FilterDto filterDto = new FilterDto()
             {
                 Conditions = new List<ConditionItemDto>()
@@ -222,7 +236,7 @@ namespace Client.ViewModel
                     new ConditionItemDto
                     {
                          Column = "TimeStamp",
-                         Type = ConditionTypeEnum.LessOrEqual,
+                         Type = ConditionTypeEnum.Less,
                          Value = lastDayOfTheMonth.ToString("yyyy-MM-dd HH:mm:ss.fff")
                     }
                 },

@@ -13,7 +13,9 @@ using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using System.ServiceModel.Security;
 using System.Threading.Tasks;
+using System.Windows;
 using System.Windows.Input;
+using Client.Properties;
 
 namespace Client.ViewModel
 {
@@ -154,10 +156,6 @@ namespace Client.ViewModel
             // This handler is attached after the first month is selected, so that assignment does
             // not trigger a load. No load happens at all until an employee is chosen.
             PropertyChanged += OnSelectedEmployeeMonthChanged;
-
-            // The employee selection window sends the chosen employee through the messenger and
-            // does not return it directly.
-            Messenger.Default.Register<NotificationMessage<EmployeeDto>>(this, SelectEmployee);
         }
 
         /// <summary>
@@ -166,14 +164,14 @@ namespace Client.ViewModel
         /// </summary>
         private void OnSelectedEmployeeMonthChanged(object sender, PropertyChangedEventArgs e)
         {
-            if (e.PropertyName != "SelectedMonthComboBoxItem" && e.PropertyName != "SelectedEmployee")
+            // There is nothing to query until an employee has been chosen; BuildFilter reads its Id.
+            if (e.PropertyName != "SelectedMonthComboBoxItem" && e.PropertyName != "SelectedEmployee" || SelectedEmployee == null)
             {
                 return;
             }
 
-            // BuildFilter runs before the null check in LoadTimeSheetsAsync. With no employee
-            // selected, reading SelectedEmployee.Id fails inside the task and the load is silently
-            // lost. Overlapping loads can finish in any order, and the last one to finish wins.
+            // Overlapping loads can finish in any order; LoadTimeSheetsAsync keeps only the one
+            // for the current selection.
             Task.Run(async () => { await LoadTimeSheetsAsync(BuildFilter()); });
         }
 
@@ -185,15 +183,30 @@ namespace Client.ViewModel
                 return;
             }
 
-            var timeSheetRecords = await _timeSheetRecordServiceClient.GetTimeSheetRecordsAsync(filterDto);
-            // A new collection replaces the old one so the binding sees a single property change.
-            TimeSheetRecords = new ObservableCollection<TimeSheetRecordDto>(timeSheetRecords);
+            var employee = SelectedEmployee;
+            var month = SelectedMonthComboBoxItem;
+            try
+            {
+                var timeSheetRecords = await _timeSheetRecordServiceClient.GetTimeSheetRecordsAsync(filterDto);
+                // A load for an earlier selection that ends late is dropped.
+                if (employee != SelectedEmployee || month != SelectedMonthComboBoxItem) return;
+                // A new collection replaces the old one so the binding sees a single property change.
+                TimeSheetRecords = new ObservableCollection<TimeSheetRecordDto>(timeSheetRecords);
+            }
+            catch (Exception)
+            {
+                MessageBox.Show(Resources.LoadFailed, string.Empty, MessageBoxButton.OK, MessageBoxImage.Error);
+            }
         }
 
         private void ShowEmployeeSelectWindow()
         {
+            // The selection window sends the chosen employee through the messenger and does not
+            // return it directly; this listens only while the window is open.
+            Messenger.Default.Register<NotificationMessage<EmployeeDto>>(this, SelectEmployee);
             var window = new HostWindow(new EmployeesView(selectOnly: true));
             window.ShowDialog();
+            Messenger.Default.Unregister<NotificationMessage<EmployeeDto>>(this);
         }
 
         private void SelectEmployee(NotificationMessage<EmployeeDto> message)
@@ -202,11 +215,11 @@ namespace Client.ViewModel
         }
 
         /// <summary>
-        /// TimeSheetRecords is still null if no load has completed yet.
+        /// Nothing is shown while TimeSheetRecords is still null, before any load has completed.
         /// </summary>
         private void ShowTimeSheetStatistics()
         {
-            if (SelectedEmployee == null)
+            if (SelectedEmployee == null || TimeSheetRecords == null)
             {
                 return;
             }
@@ -227,8 +240,9 @@ namespace Client.ViewModel
             // Example: for Year 2024 and Month 2, dateFrom is 1 Feb 00:00 and dateTo is 29 Feb.
             var dateFrom = new DateTime(SelectedMonthComboBoxItem.Year, SelectedMonthComboBoxItem.Month, 1);
             var dateTo = dateFrom.AddMonths(1).AddDays(-1);
-            // The end time 23:59:59 keeps records that start during the last day of the month.
-            var dateToWitchHours = new DateTime(SelectedMonthComboBoxItem.Year, SelectedMonthComboBoxItem.Month, dateTo.Day, 23, 59, 59);
+            // The end is the day after the last day, so records that end anywhere in the last day
+            // of the month are kept.
+            var dateToWitchHours = new DateTime(SelectedMonthComboBoxItem.Year, SelectedMonthComboBoxItem.Month, dateTo.Day).AddDays(1);
 
             FilterDto filter = new FilterDto()
             {
@@ -236,7 +250,7 @@ namespace Client.ViewModel
                 {
                     new ConditionItemDto(){ Column="EmployeeId", Type= ConditionTypeEnum.Equal, Value=SelectedEmployee.Id.ToString()},
                     new ConditionItemDto(){ Column="From", Type= ConditionTypeEnum.GreaterOrEqual, Value=dateFrom.ToString("yyyy-MM-dd HH:mm:ss.fff")},
-                    new ConditionItemDto(){ Column="To", Type= ConditionTypeEnum.LessOrEqual, Value=dateToWitchHours.ToString("yyyy-MM-dd HH:mm:ss.fff")}
+                    new ConditionItemDto(){ Column="To", Type= ConditionTypeEnum.Less, Value=dateToWitchHours.ToString("yyyy-MM-dd HH:mm:ss.fff")}
                 },
                 Sorting = new List<SortingItemDto>()
                 {

@@ -125,8 +125,15 @@ namespace Client.ViewModel
 
         private async Task LoadEmployeesAsync(FilterDto filterDto = null)
         {
-            var employees = await _client.GetEmployeesAsync(filterDto);
-            Employees = new ObservableCollection<EmployeeDto>(employees);
+            try
+            {
+                var employees = await _client.GetEmployeesAsync(filterDto);
+                Employees = new ObservableCollection<EmployeeDto>(employees);
+            }
+            catch (System.Exception)
+            {
+                MessageBox.Show(Resources.LoadFailed, string.Empty, MessageBoxButton.OK, MessageBoxImage.Error);
+            }
         }
 
         private async Task ShowEmployeeDetailAsync(EmployeeDto selectedEmployee)
@@ -169,15 +176,23 @@ namespace Client.ViewModel
                 string.Empty, MessageBoxButton.YesNo, MessageBoxImage.Question, MessageBoxResult.No);
             if (result == MessageBoxResult.Yes)
             {
-                // The user account is deleted first, using the employee's Id as the user Id. If
-                // the employee delete then fails, the account is already gone, and no exception is
-                // caught here.
-                await _usersClient.DeleteUserAsync(employeeDto.Id);
-                await _client.DeleteEmployeeAsync(employeeDto.Id);
-                // The reload runs only after both deletes complete.
-                await LoadEmployeesAsync();
-                MessageBox.Show(Resources.EmployeeDeleted, string.Empty, MessageBoxButton.OK,
-                    MessageBoxImage.Information);
+                // The user account is deleted first, using the employee's Id as the user Id, since
+                // the account refers to the employee. If the employee delete then fails, the
+                // account is already gone, and the failure is shown.
+                try
+                {
+                    await _usersClient.DeleteUserAsync(employeeDto.Id);
+                    await _client.DeleteEmployeeAsync(employeeDto.Id);
+                    // The reload runs only after both deletes complete.
+                    await LoadEmployeesAsync();
+                    MessageBox.Show(Resources.EmployeeDeleted, string.Empty, MessageBoxButton.OK,
+                        MessageBoxImage.Information);
+                }
+                catch (System.Exception)
+                {
+                    MessageBox.Show(Resources.EmployeeDeleteFailed, string.Empty, MessageBoxButton.OK,
+                        MessageBoxImage.Error);
+                }
             }
         }
     }

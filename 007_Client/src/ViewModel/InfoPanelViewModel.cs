@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ServiceModel.Security;
 using System.Threading.Tasks;
+using System.Windows;
 using System.Windows.Input;
 using WpfAsyncPack.Command;
 
@@ -183,12 +184,19 @@ namespace Client.ViewModel
             _personalEventClient.ClientCredentials.ServiceCertificate.Authentication.CertificateValidationMode = X509CertificateValidationMode.ChainTrust;
 
             // The loads run in sequence on a pool thread and nothing awaits this task, so an
-            // exception thrown by any of them is not observed and stops the loads after it.
+            // exception thrown by any of them is reported here and stops the loads after it.
             Task.Run(async () => 
             {
-                await LoadRequestsAsync();
-                await LoadPersonalEventsAsync();
-                await CalculateWorkHours();
+                try
+                {
+                    await LoadRequestsAsync();
+                    await LoadPersonalEventsAsync();
+                    await CalculateWorkHours();
+                }
+                catch (Exception)
+                {
+                    MessageBox.Show(Properties.Resources.LoadFailed, string.Empty, MessageBoxButton.OK, MessageBoxImage.Error);
+                }
             });
             // The commands are assigned after the load starts, so they may become available before
             // any data has arrived.
@@ -341,8 +349,8 @@ namespace Client.ViewModel
         }
 
         /// <summary>
-        /// Covers the whole current month for the current user, from the first day at 00:00:00 to
-        /// the last day at 23:59:59.
+        /// Covers the whole current month for the current user, from the first day at 00:00:00 up
+        /// to the first day of the next month, left out.
         /// </summary>
         private FilterDto BuildAttendanceFilter()
         {
@@ -350,9 +358,9 @@ namespace Client.ViewModel
             // Moving one month ahead and back one day gives the month's last day, e.g. 1 Feb plus
             // a month is 1 Mar, minus a day is 28 or 29 Feb, whichever is correct for the year.
             DateTime lastDay = firstDayOfTheMonth.AddMonths(1).AddDays(-1);
-            // The bound stops at whole seconds, so a record stamped within the last second of the
-            // month, after 23:59:59.000, falls outside it.
-            DateTime lastDayOfTheMonth = new(DateTime.Now.Year, DateTime.Now.Month, lastDay.Day, 23, 59, 59);
+            // The bound is the day after it, so a record stamped within the last second of the
+            // month, after 23:59:59.000, is inside it.
+            DateTime lastDayOfTheMonth = new DateTime(DateTime.Now.Year, DateTime.Now.Month, lastDay.Day).AddDays(1);
 
             FilterDto filterDto = new FilterDto()
             {
@@ -373,7 +381,7 @@ namespace Client.ViewModel
                     new ConditionItemDto
                     {
                          Column = "TimeStamp",
-                         Type = ConditionTypeEnum.LessOrEqual,
+                         Type = ConditionTypeEnum.Less,
                          Value = lastDayOfTheMonth.ToString("yyyy-MM-dd HH:mm:ss.fff")
                     }
                 },

@@ -72,6 +72,7 @@ namespace Client.ViewModel
         }
 
         private ConnectionServiceClient _connectionServiceClient = new ConnectionServiceClient();
+        private bool _loggedOut;
 
         //Commands
         private System.Windows.Input.ICommand _showEmployeesViewCommand;
@@ -347,6 +348,8 @@ namespace Client.ViewModel
             var loginView = new LoginView();
             loginView.Show();
             window.Close();
+            // Ends this window's server checks; the next login starts its own.
+            _loggedOut = true;
         }
 
         private void OpenUserSettings()
@@ -359,8 +362,8 @@ namespace Client.ViewModel
         //Methods
         private async Task RunServerConnectionCheckAsync()
         {
-            // The loop has no exit condition. It polls for as long as the process runs.
-            while (true)
+            // Polls until the user logs out of this window.
+            while (!_loggedOut)
             {
                 try
                 {
@@ -372,6 +375,13 @@ namespace Client.ViewModel
                 {
                     ServerConnectionStatusColor = @"#FF0000";
                     ServerConnectionStatus = Resources.ServerConnectionStatusNotOk;
+                    // A failed call leaves the channel faulted, so the next check goes through a new
+                    // client, with the current user's password.
+                    _connectionServiceClient.Abort();
+                    _connectionServiceClient = new ConnectionServiceClient();
+                    _connectionServiceClient.ClientCredentials.UserName.UserName = UserManager.Instance.CurrentUser.Login;
+                    _connectionServiceClient.ClientCredentials.UserName.Password = UserManager.Instance.CurrentUser.Password;
+                    _connectionServiceClient.ClientCredentials.ServiceCertificate.Authentication.CertificateValidationMode = X509CertificateValidationMode.PeerOrChainTrust;
                 }
                 // The next check starts 10000 ms (10 s) after the previous one finishes, so the
                 // period is 10 s plus the call time.

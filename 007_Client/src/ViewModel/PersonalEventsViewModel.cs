@@ -96,8 +96,8 @@ namespace Client.ViewModel
                 X509CertificateValidationMode.ChainTrust;
 
             // The first load runs on a thread-pool thread without being awaited, so PersonalEvents
-            // is null until it finishes. PersonalEvents is then set from that thread, and any
-            // exception from the load is not observed.
+            // is null until it finishes. PersonalEvents is then set from that thread, and a
+            // failed load shows a message.
             Task.Run(async () =>
             {
                 await LoadPersonalEventsAsync();
@@ -117,8 +117,15 @@ namespace Client.ViewModel
         /// </summary>
         private async Task LoadPersonalEventsAsync(FilterDto filterDto = null)
         {
-            var personalEvents = await _personalEventServiceClient.GetPersonalEventsAsync(filterDto);
-            PersonalEvents = new ObservableCollection<PersonalEventDto>(personalEvents);
+            try
+            {
+                var personalEvents = await _personalEventServiceClient.GetPersonalEventsAsync(filterDto);
+                PersonalEvents = new ObservableCollection<PersonalEventDto>(personalEvents);
+            }
+            catch (Exception)
+            {
+                MessageBox.Show(Resources.LoadFailed, string.Empty, MessageBoxButton.OK, MessageBoxImage.Error);
+            }
         }
 
         private async Task ShowPersonalEventDetailAsync(PersonalEventDto selectedPersonalEvent)

@@ -81,12 +81,10 @@ namespace Client.ViewModel
         private async Task SavePositionAsync(IClosable window)
         {
             // Create versus update is decided by asking the server whether a position with this Id
-            // exists; a new position carries the default Id and is expected not to be found. This
-            // lookup is outside the try, so its failure is not reported by the message box.
-            var department = await _client.GetEmployeePositionByIdAsync(Position.Id);
-
+            // exists; a new position carries the default Id and is expected not to be found.
             try
             {
+                var department = await _client.GetEmployeePositionByIdAsync(Position.Id);
                 if (department != null)
                 {
                     await _client.UpdateEmployeePositionAsync(Position);
@@ -98,10 +96,10 @@ namespace Client.ViewModel
             }
             catch (Exception)
             {
-                // A failed save shows an error and the window still closes below, so the user's
-                // edits are lost.
+                // A failed save shows an error and leaves the window open with the user's edits.
                 MessageBox.Show(Properties.Resources.DepartmentSaveFailed, string.Empty,
                     MessageBoxButton.OK, MessageBoxImage.Error);
+                return;
             }
 
             window.Close();

@@ -98,8 +98,15 @@ namespace Client.ViewModel
         /// </summary>
         private async Task LoadPositionsAsync(FilterDto filterDto = null)
         {
-            var departments = await _client.GetEmployeePositionsAsync(filterDto);
-            Positions = new ObservableCollection<EmployeePositionDto>(departments);
+            try
+            {
+                var departments = await _client.GetEmployeePositionsAsync(filterDto);
+                Positions = new ObservableCollection<EmployeePositionDto>(departments);
+            }
+            catch (Exception)
+            {
+                MessageBox.Show(Properties.Resources.LoadFailed, string.Empty, MessageBoxButton.OK, MessageBoxImage.Error);
+            }
         }
 
         /// <summary>

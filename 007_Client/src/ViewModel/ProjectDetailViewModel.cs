@@ -136,10 +136,6 @@ namespace Client.ViewModel
                     SelectedProjectState = ProjectStatesLocalized.FirstOrDefault(x => x == Resources.ProjectStateInPreparation);
                     break;
             }
-
-            // Every employee selection message sent while this is registered becomes the
-            // responsible employee.
-            Messenger.Default.Register<NotificationMessage<EmployeeDto>>(this, SelectEmployee);
         }
 
         private void SelectEmployee(NotificationMessage<EmployeeDto> message)
@@ -155,9 +151,13 @@ namespace Client.ViewModel
 
         private void ShowEmployeeSelectWindow()
         {
+            // The employee selected in this picker, and only there, becomes the responsible
+            // employee.
+            Messenger.Default.Register<NotificationMessage<EmployeeDto>>(this, SelectEmployee);
             EmployeesView ev = new EmployeesView(true);
             var hw = new HostWindow(ev);
             hw.ShowDialog();
+            Messenger.Default.Unregister<NotificationMessage<EmployeeDto>>(this);
         }
 
         private async System.Threading.Tasks.Task SaveProjectAsync(IClosable window)

@@ -117,8 +117,15 @@ namespace Client.ViewModel
 
         private async Task LoadProjectsAsync(FilterDto filterDto = null)
         {
-            var projects = await _client.GetProjectsAsync(filterDto);
-            Projects = new ObservableCollection<ProjectDto>(projects);
+            try
+            {
+                var projects = await _client.GetProjectsAsync(filterDto);
+                Projects = new ObservableCollection<ProjectDto>(projects);
+            }
+            catch (System.Exception)
+            {
+                MessageBox.Show(Resources.LoadFailed, string.Empty, MessageBoxButton.OK, MessageBoxImage.Error);
+            }
         }
 
         private async Task ShowProjectDetailAsync(ProjectDto selectedProject)

@@ -190,10 +190,6 @@ namespace Client.ViewModel
                     SelectedRequestState = RequestStatesLocalized.FirstOrDefault(x => x == Resources.RequestStateWaiting);
                     break;   
             }
-
-            // Any NotificationMessage<EmployeeDto> sent while this view model is registered
-            // replaces the supervisor, including one meant for another open editor.
-            Messenger.Default.Register<NotificationMessage<EmployeeDto>>(this, SelectSupervisor);
         }
 
         private void CloseWindow(IClosable window)
@@ -204,10 +200,12 @@ namespace Client.ViewModel
         private void ShowEmployeeSelectWindow()
         {
             // Passing true opens the employee list in selection mode; the chosen employee comes
-            // back through the message registered in the constructor.
+            // back through the message, which this editor listens to only while its picker is open.
+            Messenger.Default.Register<NotificationMessage<EmployeeDto>>(this, SelectSupervisor);
             EmployeesView ev = new EmployeesView(true);
             var hw = new HostWindow(ev);
             hw.ShowDialog();
+            Messenger.Default.Unregister<NotificationMessage<EmployeeDto>>(this);
         }
 
         private void SelectSupervisor(NotificationMessage<EmployeeDto> message)
@@ -221,11 +219,12 @@ namespace Client.ViewModel
         {
 
             // This check uses the state loaded with the request, before the combo choice is
-            // applied below, so a decided request stays locked for anyone but its supervisor even
-            // if they pick "waiting".
+            // applied below, and whether the current user was its supervisor when the editor
+            // opened, so a decided request stays locked for anyone but its supervisor even if they
+            // pick "waiting" or pick themselves as supervisor.
             if((Request.RequestState == RequestState.Approved
                 || Request.RequestState == RequestState.Declined)
-                   && Request.SupervisorId != UserManager.Instance.CurrentUser.Id)
+                   && !IsReadOnlyEmployee)
             {
                 Xceed.Wpf.Toolkit.MessageBox.Show(Resources.CantEditRequest,
                        string.Empty, MessageBoxButton.OK, MessageBoxImage.Warning, MessageBoxResult.OK);

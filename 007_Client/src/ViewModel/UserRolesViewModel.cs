@@ -103,14 +103,11 @@ namespace Client.ViewModel
             // Any change of SelectedEmployee, whether from the picker message or set directly,
             // triggers a reload of that employee's roles.
             PropertyChanged += OnSelectedEmployeeChanged;
-            // The employee picker window sends the chosen employee through the MVVM Light
-            // messenger rather than a return value.
-            Messenger.Default.Register<NotificationMessage<EmployeeDto>>(this, SelectEmployee);
         }
 
         private void OnSelectedEmployeeChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
-            if (e.PropertyName == nameof(SelectedEmployee))
+            if (e.PropertyName == nameof(SelectedEmployee) && SelectedEmployee != null)
                 Task.Run(async () => { await LoadUserRolesAsync(SelectedEmployee.Id); });
         }
 
@@ -120,6 +117,8 @@ namespace Client.ViewModel
             // they must not read Id from a null employee.
             if (SelectedEmployee == null) return;
             var user = await _userServiceClient.GetUserByIdAsync(employeeId);
+            // A load for an employee chosen before the current one is dropped when it ends late.
+            if (SelectedEmployee?.Id != employeeId) return;
             var roles = user.UserRoles;
             // A new collection is assigned instead of editing the old one so the binding sees a
             // single property change.
@@ -128,8 +127,12 @@ namespace Client.ViewModel
 
         private void ShowEmployeeSelectWindow()
         {
+            // The employee picker window sends the chosen employee through the MVVM Light
+            // messenger rather than a return value; this listens only while its picker is open.
+            Messenger.Default.Register<NotificationMessage<EmployeeDto>>(this, SelectEmployee);
             var host = new HostWindow(new EmployeesView(true));
             host.ShowDialog();
+            Messenger.Default.Unregister<NotificationMessage<EmployeeDto>>(this);
         }
 
         private void SelectEmployee(NotificationMessage<EmployeeDto> message)
