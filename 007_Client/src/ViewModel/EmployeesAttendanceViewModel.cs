@@ -158,8 +158,8 @@ namespace Client.ViewModel
         private async Task LoadAttendanceRecordsAsync(FilterDto? filterDto = null)
         {
             if (SelectedEmployee == null) return;
-            EmployeeDto employee = SelectedEmployee;
-            MonthComboBoxData? month = SelectedMonthComboBoxItem;
+            var employee = SelectedEmployee;
+            var month = SelectedMonthComboBoxItem;
             try
             {
                 List<AttendanceRecordDto> attendanceRecords = await _attendanceRecordServiceClient.GetAttendanceRecordsAsync(filterDto);
