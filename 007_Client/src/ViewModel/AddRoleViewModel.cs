@@ -1,7 +1,9 @@
 using System.Linq;
+using System.Windows;
 using System.Windows.Input;
 using Client.Helpers;
 using Client.ISServiceRef;
+using Client.Properties;
 using Client.View;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;
@@ -128,7 +130,7 @@ namespace Client.ViewModel
                 }
                 catch (System.Exception)
                 {
-                    System.Windows.MessageBox.Show(Properties.Resources.LoadFailed, string.Empty, System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Error);
+                    MessageBox.Show(Resources.LoadFailed, string.Empty, MessageBoxButton.OK, MessageBoxImage.Error);
                 }
             });
         }
@@ -140,10 +142,10 @@ namespace Client.ViewModel
 
         private async System.Threading.Tasks.Task AddRoleAsync(IClosable window)
         {
-            // The user is fetched again so the update sends the server's current role list, not a
-            // copy held by the dialog.
             // Nothing to add before the roles have loaded, or when there are none.
             if (SelectedRole == null) return;
+            // The user is fetched again so the update sends the server's current role list, not a
+            // copy held by the dialog.
             var user = await _userServiceClient.GetUserByIdAsync(SelectedEmployee.Id);
             var roles = user.UserRoles;
             // Roles are matched by Identificator, so adding a role the user already has does
