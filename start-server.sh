@@ -3,7 +3,7 @@
 # missing, then runs Server.exe under Mono until Ctrl+C.
 set -euo pipefail
 cd "$(dirname "$0")"
-dotnet build 006_Server/Server.csproj -nologo -v quiet
-out=006_Server/bin/Debug/net48
-[ -f "$out/is.db" ] || sqlite3 "$out/is.db" < 001_DataAccessLayer/schema.sql
+dotnet build Server/Server.csproj -nologo -v quiet
+out=Server/bin/Debug/net48
+[ -f "$out/is.db" ] || sqlite3 "$out/is.db" < DataAccessLayer/schema.sql
 exec mono "$out/Server.exe"

@@ -76,7 +76,7 @@ namespace Tests
         [Fact]
         public void The_start_page_is_among_the_clients_compiled_pages()
         {
-            var app = XDocument.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../007_Client/src/App.xaml"));
+            var app = XDocument.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../Client/src/App.xaml"));
             var startPage = Path.ChangeExtension((string)app.Root.Attribute("StartupUri"), ".baml").ToLowerInvariant();
 
             using (var reader = new ResourceReader(typeof(LoginViewModel).Assembly.GetManifestResourceStream("Client.g.resources")))

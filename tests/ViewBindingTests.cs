@@ -17,7 +17,7 @@ namespace Tests
     /// </summary>
     public class ViewBindingTests
     {
-        private static readonly string ViewFolder = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../007_Client/src/View"));
+        private static readonly string ViewFolder = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../Client/src/View"));
 
         private static Type ItemType(Type collection) =>
             collection.GetInterfaces().Concat(new[] { collection })
