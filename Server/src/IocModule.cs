@@ -13,9 +13,7 @@ namespace Server
                 // The logger is named after the type that asked for it, so WinService gets a
                 // logger for WinService; this needs the ILog to be injected into another class,
                 // not resolved directly.
-                var objType = ctx.Request.ParentContext.Request.Service;
-                var log1 = LogManager.GetLogger(objType);
-                return log1;
+                return LogManager.GetLogger(ctx.Request.ParentContext.Request.Service);
             });
 
             //Bind WinService to itself

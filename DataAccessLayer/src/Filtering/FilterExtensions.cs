@@ -157,7 +157,7 @@ namespace DataAccessLayer.Filtering
             MemberExpression memberExpression = Expression.Property(parameter, property);
             CultureInfo culture = CultureInfo.InvariantCulture;
             var value = Convert.ChangeType(condition.Value, property.PropertyType, culture);
-            var constaint = Expression.Constant(value, property.PropertyType);
+            var constant = Expression.Constant(value, property.PropertyType);
 
             string function = null;
             bool not = false;
@@ -175,7 +175,7 @@ namespace DataAccessLayer.Filtering
 
             // The call uses the string(string) overload, so this only works on string columns.
             MethodInfo method = typeof(string).GetMethod(function, new Type[] { typeof(string) });
-            MethodCallExpression methodCallExpression = Expression.Call(memberExpression, method, constaint);
+            MethodCallExpression methodCallExpression = Expression.Call(memberExpression, method, constant);
 
             // The negated forms wrap the call in a logical Not rather than using a separate
             // method.
