@@ -8,10 +8,10 @@ namespace Client.View
   /// </summary>
   public partial class ProjectsView : UserControl
   {
-    public ProjectsView( bool isReadOnly = false )
+    public ProjectsView( bool selectOnly = false )
     {
-      // Read-only mode is fixed at construction; changing it needs a new control.
-      this.DataContext = new ProjectsViewModel(isReadOnly);
+      // Select-only mode is fixed at construction; changing it needs a new control.
+      this.DataContext = new ProjectsViewModel(selectOnly);
 
       InitializeComponent();
     }

@@ -137,13 +137,13 @@ namespace Client.ViewModel
             {
                 // Each beginning pairs with the first ending later than it, so two beginnings
                 // before one ending both use that ending.
-                var vacationEnding = vacationEndings.FirstOrDefault(x => (x.TimeStamp > vacationBeginning.TimeStamp));
+                var vacationEnding = vacationEndings.FirstOrDefault(x => x.TimeStamp > vacationBeginning.TimeStamp);
                 if (vacationEnding == null) continue;
 
                 // Only the day-of-month is compared, so a vacation spanning a month boundary gives
                 // a wrong count; for example, a start on the 30th and an end on the 2nd gives 2 -
                 // 30 + 1 = -27, and the loop adds nothing.
-                int days = vacationEnding.TimeStamp.Day - (vacationBeginning.TimeStamp).Day+1;
+                int days = vacationEnding.TimeStamp.Day - vacationBeginning.TimeStamp.Day+1;
                 // A same-day vacation counts its real duration capped at 8 hours; 09:00 to 13:30
                 // adds 4.5.
                 if (vacationEnding.TimeStamp.Day == vacationBeginning.TimeStamp.Day)

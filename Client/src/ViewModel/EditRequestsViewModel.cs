@@ -131,7 +131,7 @@ namespace Client.ViewModel
 
             ShowRequestDetailCommand = new AsyncCommand<RequestDto>(ShowRequestDetailAsync);
             DeleteRequestCommand = new AsyncCommand<RequestDto>(DeleteRequestAsync);
-            ShowAddNewRequestCommand = new AsyncCommand(ShowAddNewAttendanceRecordAsync);
+            ShowAddNewRequestCommand = new AsyncCommand(ShowAddNewRequestAsync);
             SwitchViewCommand = new AsyncCommand(SwitchViewAsync);
         }
 
@@ -142,10 +142,10 @@ namespace Client.ViewModel
             var filterDto = SwitchButtonText == Resources.ShowSentToMeRequestsButtonText
                 ? BuildFilter()
                 : BuildFilter(true);
-            var attendanceRecords = await _client.GetRequestsAsync(filterDto);
+            var requests = await _client.GetRequestsAsync(filterDto);
             // A new collection is assigned rather than refilling the old one, so the binding sees
             // one property change per load.
-            Requests = new ObservableCollection<RequestDto>(attendanceRecords);
+            Requests = new ObservableCollection<RequestDto>(requests);
         }
         /// <summary>
         /// Opens the detail dialog modally and reloads afterwards whether or not anything was
@@ -164,7 +164,7 @@ namespace Client.ViewModel
         /// <summary>
         /// New requests start stamped with the current local time and owned by the signed-in user.
         /// </summary>
-        private async Task ShowAddNewAttendanceRecordAsync(object param = null)
+        private async Task ShowAddNewRequestAsync(object param = null)
         {
             RequestDto newRequest = new RequestDto
             {

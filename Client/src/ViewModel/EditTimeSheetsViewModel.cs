@@ -195,7 +195,7 @@ namespace Client.ViewModel
             // day after it, 1 May.
             var dateFrom = new DateTime(SelectedMonthComboBoxItem.Year, SelectedMonthComboBoxItem.Month, 1);
             var dateTo = dateFrom.AddMonths(1).AddDays(-1);
-            var dateToWitchHours = new DateTime(SelectedMonthComboBoxItem.Year, SelectedMonthComboBoxItem.Month, dateTo.Day).AddDays(1);
+            var dayAfterDateTo = new DateTime(SelectedMonthComboBoxItem.Year, SelectedMonthComboBoxItem.Month, dateTo.Day).AddDays(1);
 
             FilterDto filter = new FilterDto()
             {
@@ -203,7 +203,7 @@ namespace Client.ViewModel
                 {
                     new ConditionItemDto(){ Column="EmployeeId", Type= ConditionTypeEnum.Equal, Value=UserManager.Instance.CurrentUser.Id.ToString()},
                     new ConditionItemDto(){ Column="From", Type= ConditionTypeEnum.GreaterOrEqual, Value=dateFrom.ToString("yyyy-MM-dd HH:mm:ss.fff")},
-                    new ConditionItemDto(){ Column="To", Type= ConditionTypeEnum.Less, Value=dateToWitchHours.ToString("yyyy-MM-dd HH:mm:ss.fff")}
+                    new ConditionItemDto(){ Column="To", Type= ConditionTypeEnum.Less, Value=dayAfterDateTo.ToString("yyyy-MM-dd HH:mm:ss.fff")}
                 },
                 Sorting = new List<SortingItemDto>()
                 {

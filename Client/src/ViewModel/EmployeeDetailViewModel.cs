@@ -183,8 +183,8 @@ namespace Client.ViewModel
 
         private async System.Threading.Tasks.Task SaveEmployeeAsync(IClosable window)
         {
-            var EmployeeFromDb = await _employeeServiceClient.GetEmployeeByIdAsync(Employee.Id);
-            if (EmployeeFromDb != null)
+            var employeeFromDb = await _employeeServiceClient.GetEmployeeByIdAsync(Employee.Id);
+            if (employeeFromDb != null)
             {
                 await _employeeServiceClient.UpdateEmployeeAsync(Employee);
             }

@@ -216,7 +216,7 @@ namespace Client.ViewModel
             DateTime lastDay = firstDayOfTheMonth.AddMonths(1).AddDays(-1);
             // As in the info panel, the upper bound is the day after the last day, left out, so
             // records stamped anywhere in the last day's final second are inside it.
-            DateTime lastDayOfTheMonth = new DateTime(SelectedMonthComboBoxItem.Year, SelectedMonthComboBoxItem.Month, lastDay.Day).AddDays(1);
+            DateTime dayAfterLastDay = new DateTime(SelectedMonthComboBoxItem.Year, SelectedMonthComboBoxItem.Month, lastDay.Day).AddDays(1);
             FilterDto filterDto = new FilterDto()
             {
                 Conditions = new List<ConditionItemDto>()
@@ -237,7 +237,7 @@ namespace Client.ViewModel
                     {
                          Column = "TimeStamp",
                          Type = ConditionTypeEnum.Less,
-                         Value = lastDayOfTheMonth.ToString("yyyy-MM-dd HH:mm:ss.fff")
+                         Value = dayAfterLastDay.ToString("yyyy-MM-dd HH:mm:ss.fff")
                     }
                 },
                 Sorting = new List<SortingItemDto>()

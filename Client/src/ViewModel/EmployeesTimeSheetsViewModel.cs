@@ -242,7 +242,7 @@ namespace Client.ViewModel
             var dateTo = dateFrom.AddMonths(1).AddDays(-1);
             // The end is the day after the last day, so records that end anywhere in the last day
             // of the month are kept.
-            var dateToWitchHours = new DateTime(SelectedMonthComboBoxItem.Year, SelectedMonthComboBoxItem.Month, dateTo.Day).AddDays(1);
+            var dayAfterDateTo = new DateTime(SelectedMonthComboBoxItem.Year, SelectedMonthComboBoxItem.Month, dateTo.Day).AddDays(1);
 
             FilterDto filter = new FilterDto()
             {
@@ -250,7 +250,7 @@ namespace Client.ViewModel
                 {
                     new ConditionItemDto(){ Column="EmployeeId", Type= ConditionTypeEnum.Equal, Value=SelectedEmployee.Id.ToString()},
                     new ConditionItemDto(){ Column="From", Type= ConditionTypeEnum.GreaterOrEqual, Value=dateFrom.ToString("yyyy-MM-dd HH:mm:ss.fff")},
-                    new ConditionItemDto(){ Column="To", Type= ConditionTypeEnum.Less, Value=dateToWitchHours.ToString("yyyy-MM-dd HH:mm:ss.fff")}
+                    new ConditionItemDto(){ Column="To", Type= ConditionTypeEnum.Less, Value=dayAfterDateTo.ToString("yyyy-MM-dd HH:mm:ss.fff")}
                 },
                 Sorting = new List<SortingItemDto>()
                 {

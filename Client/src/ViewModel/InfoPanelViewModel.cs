@@ -208,10 +208,10 @@ namespace Client.ViewModel
         private async Task LoadRequestsAsync()
         {
             FilterDto filterDto = BuildRequestFilter();
-            List<RequestDto> attendanceRecords = await _requestClient.GetRequestsAsync(filterDto);
+            List<RequestDto> requests = await _requestClient.GetRequestsAsync(filterDto);
             // A new collection replaces the old one rather than being filled in place, so the
             // binding sees one property change instead of one change per item.
-            Requests = new ObservableCollection<RequestDto>(attendanceRecords);
+            Requests = new ObservableCollection<RequestDto>(requests);
             RequestsCount = Requests.Count;
             // The count is set first because the text choice reads it; zero requests selects the
             // "none" resource text.
@@ -360,7 +360,7 @@ namespace Client.ViewModel
             DateTime lastDay = firstDayOfTheMonth.AddMonths(1).AddDays(-1);
             // The bound is the day after it, so a record stamped within the last second of the
             // month, after 23:59:59.000, is inside it.
-            DateTime lastDayOfTheMonth = new DateTime(DateTime.Now.Year, DateTime.Now.Month, lastDay.Day).AddDays(1);
+            DateTime dayAfterLastDay = new DateTime(DateTime.Now.Year, DateTime.Now.Month, lastDay.Day).AddDays(1);
 
             FilterDto filterDto = new FilterDto()
             {
@@ -382,7 +382,7 @@ namespace Client.ViewModel
                     {
                          Column = "TimeStamp",
                          Type = ConditionTypeEnum.Less,
-                         Value = lastDayOfTheMonth.ToString("yyyy-MM-dd HH:mm:ss.fff")
+                         Value = dayAfterLastDay.ToString("yyyy-MM-dd HH:mm:ss.fff")
                     }
                 },
                 Sorting = new List<SortingItemDto>()

@@ -134,8 +134,8 @@ namespace Client.ViewModel
 
             // ShowDialog blocks until the detail window closes, so the reload afterwards picks up
             // any edits made in it.
-            PersonalEventDetailView projectDetailView = new PersonalEventDetailView(selectedPersonalEvent);
-            projectDetailView.ShowDialog();
+            PersonalEventDetailView personalEventDetailView = new PersonalEventDetailView(selectedPersonalEvent);
+            personalEventDetailView.ShowDialog();
             await LoadPersonalEventsAsync();
 
         }
@@ -150,8 +150,8 @@ namespace Client.ViewModel
                 EmployeeId = UserManager.Instance.CurrentUser.Id
             };
 
-            PersonalEventDetailView projectDetailView = new PersonalEventDetailView(newPersonalEvent);
-            projectDetailView.ShowDialog();
+            PersonalEventDetailView personalEventDetailView = new PersonalEventDetailView(newPersonalEvent);
+            personalEventDetailView.ShowDialog();
             await LoadPersonalEventsAsync();
         }
 

@@ -84,8 +84,8 @@ namespace Client.ViewModel
             // exists; a new position carries the default Id and is expected not to be found.
             try
             {
-                var department = await _client.GetEmployeePositionByIdAsync(Position.Id);
-                if (department != null)
+                var positionFromDb = await _client.GetEmployeePositionByIdAsync(Position.Id);
+                if (positionFromDb != null)
                 {
                     await _client.UpdateEmployeePositionAsync(Position);
                 }

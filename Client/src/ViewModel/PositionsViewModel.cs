@@ -89,7 +89,7 @@ namespace Client.ViewModel
 
             DeletePositionCommand = new AsyncCommand<EmployeePositionDto>(DeletePositionAsync);
             ShowPositionDetailCommand = new AsyncCommand<EmployeePositionDto>(ShowPositionDetailView);
-            ShowAddNewPositionCommand = new AsyncCommand(ShowAddNewDepartmentView);
+            ShowAddNewPositionCommand = new AsyncCommand(ShowAddNewPositionView);
         }
 
         /// <summary>
@@ -100,8 +100,8 @@ namespace Client.ViewModel
         {
             try
             {
-                var departments = await _client.GetEmployeePositionsAsync(filterDto);
-                Positions = new ObservableCollection<EmployeePositionDto>(departments);
+                var positions = await _client.GetEmployeePositionsAsync(filterDto);
+                Positions = new ObservableCollection<EmployeePositionDto>(positions);
             }
             catch (Exception)
             {
@@ -116,17 +116,17 @@ namespace Client.ViewModel
         private async Task ShowPositionDetailView(EmployeePositionDto position)
         {
             if (position == null) return;
-            var departmentDetailWindow = new PositionDetailView(position);
-            departmentDetailWindow.ShowDialog();
+            var positionDetailWindow = new PositionDetailView(position);
+            positionDetailWindow.ShowDialog();
 
             await LoadPositionsAsync();
         }
 
-        private async Task ShowAddNewDepartmentView(object param = null)
+        private async Task ShowAddNewPositionView(object param = null)
         {
             // A new, empty position makes the detail dialog take its create path when saving.
-            var departmentDetailWindow = new PositionDetailView(new EmployeePositionDto());
-            departmentDetailWindow.ShowDialog();
+            var positionDetailWindow = new PositionDetailView(new EmployeePositionDto());
+            positionDetailWindow.ShowDialog();
 
             await LoadPositionsAsync();
         }

@@ -154,9 +154,9 @@ namespace Client.ViewModel
             // The employee selected in this picker, and only there, becomes the responsible
             // employee.
             Messenger.Default.Register<NotificationMessage<EmployeeDto>>(this, SelectEmployee);
-            EmployeesView ev = new EmployeesView(true);
-            var hw = new HostWindow(ev);
-            hw.ShowDialog();
+            EmployeesView employeesView = new EmployeesView(true);
+            var window = new HostWindow(employeesView);
+            window.ShowDialog();
             Messenger.Default.Unregister<NotificationMessage<EmployeeDto>>(this);
         }
 
@@ -173,8 +173,8 @@ namespace Client.ViewModel
 
             // A non-null result means the project already exists; the variable holds a project
             // despite its name.
-            var EmployeeFromDb = await _projectServiceClient.GetProjectByIdAsync(Project.Id);
-            if (EmployeeFromDb != null)
+            var projectFromDb = await _projectServiceClient.GetProjectByIdAsync(Project.Id);
+            if (projectFromDb != null)
             {
                 await _projectServiceClient.UpdateProjectAsync(Project);
             }

@@ -93,21 +93,21 @@ namespace Client.ViewModel
         }
 
         private readonly ProjectServiceClient _client = new ProjectServiceClient();
-        private bool _isSelectOnly = false;
+        private bool _selectOnly = false;
 
         /// <summary>
-        /// isReadOnly means select-only. Add and delete are hidden but still take space, because
+        /// In select-only mode, add and delete are hidden but still take space, because
         /// Hidden keeps the layout whereas Collapsed would not.
         /// </summary>
-        public ProjectsViewModel(bool isReadOnly = false)
+        public ProjectsViewModel(bool selectOnly = false)
         {
             _client.ClientCredentials.UserName.UserName = UserManager.Instance.CurrentUser.Login;
             _client.ClientCredentials.UserName.Password = UserManager.Instance.CurrentUser.Password;
             _client.ClientCredentials.ServiceCertificate.Authentication.CertificateValidationMode =
                 X509CertificateValidationMode.ChainTrust;
-            _isSelectOnly = isReadOnly;
-            AddButtonVisible = _isSelectOnly ? Visibility.Hidden : Visibility.Visible;
-            DeleteButtonVisible = _isSelectOnly ? Visibility.Hidden : Visibility.Visible;
+            _selectOnly = selectOnly;
+            AddButtonVisible = _selectOnly ? Visibility.Hidden : Visibility.Visible;
+            DeleteButtonVisible = _selectOnly ? Visibility.Hidden : Visibility.Visible;
             // Fire-and-forget initial load; Projects stays null until the service answers.
             Task.Run(async () => { await LoadProjectsAsync(); });
             ShowProjectDetailCommand = new AsyncCommand<ProjectDto>(ShowProjectDetailAsync);
@@ -131,7 +131,7 @@ namespace Client.ViewModel
         private async Task ShowProjectDetailAsync(ProjectDto selectedProject)
         {
             if (selectedProject == null) return;
-            if (_isSelectOnly)
+            if (_selectOnly)
             {
                 // The caller matches on the token "Project selected", and the send order matters:
                 // the project goes out before the close request so it arrives before the window

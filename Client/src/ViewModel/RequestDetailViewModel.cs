@@ -202,9 +202,9 @@ namespace Client.ViewModel
             // Passing true opens the employee list in selection mode; the chosen employee comes
             // back through the message, which this editor listens to only while its picker is open.
             Messenger.Default.Register<NotificationMessage<EmployeeDto>>(this, SelectSupervisor);
-            EmployeesView ev = new EmployeesView(true);
-            var hw = new HostWindow(ev);
-            hw.ShowDialog();
+            EmployeesView employeesView = new EmployeesView(true);
+            var window = new HostWindow(employeesView);
+            window.ShowDialog();
             Messenger.Default.Unregister<NotificationMessage<EmployeeDto>>(this);
         }
 

@@ -97,7 +97,7 @@ namespace Client.ViewModel
 
         #endregion
 
-        public TimeSheetRecordDetailViewModel(TimeSheetRecordDto attendanceRecord)
+        public TimeSheetRecordDetailViewModel(TimeSheetRecordDto timeSheetRecord)
         {
             _timeSheetRecordServiceClient.ClientCredentials.UserName.UserName = UserManager.Instance.CurrentUser.Login;
             _timeSheetRecordServiceClient.ClientCredentials.UserName.Password = UserManager.Instance.CurrentUser.Password;
@@ -105,7 +105,7 @@ namespace Client.ViewModel
                 X509CertificateValidationMode.ChainTrust;
 
             // This is the caller's instance, so edits change it in place even if the user cancels.
-            TimeSheetRecord = attendanceRecord;
+            TimeSheetRecord = timeSheetRecord;
 
             CancelCommand = new RelayCommand<IClosable>(CloseWindow);
             SaveTimeSheetRecordCommand = new AsyncCommand<IClosable>(SaveTimeSheetRecordAsync);
@@ -122,7 +122,7 @@ namespace Client.ViewModel
 
         private void ShowProjectSelectWindow()
         {
-            var window = new HostWindow(new ProjectsView(isReadOnly: true));
+            var window = new HostWindow(new ProjectsView(selectOnly: true));
             window.ShowDialog();
         }
 
@@ -138,8 +138,8 @@ namespace Client.ViewModel
         {
             // A lookup by Id decides between update and create. The result is a record, despite
             // the variable name. A null result means it does not exist yet.
-            var project = await _timeSheetRecordServiceClient.GetTimeSheetRecordByIdAsync(TimeSheetRecord.Id);
-            if (project != null)
+            var timeSheetRecordFromDb = await _timeSheetRecordServiceClient.GetTimeSheetRecordByIdAsync(TimeSheetRecord.Id);
+            if (timeSheetRecordFromDb != null)
             {
                 await _timeSheetRecordServiceClient.UpdateTimeSheetRecordAsync(TimeSheetRecord);
             }
